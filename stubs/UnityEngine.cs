@@ -12,7 +12,7 @@ namespace UnityEngine {
         }
 
         public void SendMessage(string methodName, params object[] args) {
-            foreach (var component in components.ToArray()) {
+            foreach (var component in components) {
                 component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, args);
             }
         }
